@@ -163,14 +163,14 @@ namespace IELogUI
             {
                 talnoVikButtonOpen.ButtonText = "开启助手";
                 talnoVikButtonOpen.showIcon=Resources.开启助手;
-                SimpleSetting.IsOpen=false;
+                SimpleSetting.IsOpen=true;
 
             }
             else
             {
                 talnoVikButtonOpen.ButtonText = "停止助手";
                 talnoVikButtonOpen.showIcon=Resources.停止助手1;
-                SimpleSetting.IsOpen = true;
+                SimpleSetting.IsOpen = false;
             }
             
         }
