@@ -58,6 +58,7 @@ namespace IELogUI
             // Clicking anywhere else closes the menu, like a context menu. Once closed, this
             // instance cannot be shown again.
             Deactivate += FrmLogin_Deactivate;
+            ItemClick += FrmLogin_ItemClick;
         }
 
         void FrmLogin_Deactivate(object sender, EventArgs e)
@@ -227,7 +228,6 @@ namespace IELogUI
             if (e.Button == MouseButtons.Left)
             {
 
-                // With no subscriber, a click does nothing.
                 if (ItemClick != null)
                 {
                     ItemClick(sender, e);

@@ -15,7 +15,7 @@ namespace IELogUI.Tests
         /// <summary>Calls a control's protected On... method, as a real event would.</summary>
         internal static void Raise(Control control, string method, EventArgs e)
         {
-            typeof(Control).GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, new object[] { e });
+            control.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, new object[] { e });
         }
 
         static ToolsShowFrom Open(bool isOpen)
