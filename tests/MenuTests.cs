@@ -121,20 +121,21 @@ namespace IELogUI.Tests
             var log = Path.GetTempFileName();
             Environment.SetEnvironmentVariable("PATH", stubs + ":" + Environment.GetEnvironmentVariable("PATH"));
             Environment.SetEnvironmentVariable("IEXPLORE_LOG", log);
-            var opened = new List<string>();
             using (var menu = Open())
             {
-                foreach (var name in new[] { "lb_login", "lb_website", "lb_update", "lb_return" })
+                Mouse(Entry(menu, "lb_login"), 20, 12, "click 1");
+                foreach (var name in new[] { "lb_website", "lb_update", "lb_return" })
                 {
+                    var before = File.ReadAllLines(log).Length;
                     Mouse(Entry(menu, name), 20, 12, "click 1");
-                    for (var i = 0; i < 100 && File.ReadAllLines(log).Length == opened.Count && name != "lb_login"; i++)
+                    // The browser runs on its own: its line comes before the next click.
+                    for (var i = 0; i < 100 && File.ReadAllLines(log).Length == before; i++)
                     {
                         Thread.Sleep(50);
                     }
-                    opened = File.ReadAllLines(log).ToList();
                 }
             }
-            Assert.Equal(new[] { "http://www.portal.example/website.html", "http://www.portal.example/", "http://www.portal.example/feedbacks.html" }, opened);
+            Assert.Equal(new[] { "http://www.portal.example/website.html", "http://www.portal.example/", "http://www.portal.example/feedbacks.html" }, File.ReadAllLines(log));
         }
 
         [Fact]
