@@ -17,11 +17,12 @@ namespace IELogUI
         public ToolsShowFrom()
         {
             InitializeComponent();
-            // This overwrites the designer's default text "开启助手" from the current setting each
-            // time the panel is created.
-            if (SimpleSetting.IsOpen==false)
+            // This overwrites the designer's default text "开启助手" (and, when on, its icon) from the
+            // current setting each time the panel is created.
+            if (SimpleSetting.IsOpen==true)
             {
                 talnoVikButtonOpen.ButtonText = "停止助手";
+                talnoVikButtonOpen.showIcon=Resources.停止助手1;
             }
             else {
                 talnoVikButtonOpen.ButtonText = "开启助手";
@@ -159,18 +160,18 @@ namespace IELogUI
 
         private void talnoVikButtonOpen_talnoVikButtonClick(TalnoVikButton item)
         {
-            if (SimpleSetting.IsOpen==false)
+            if (SimpleSetting.IsOpen==true)
             {
                 talnoVikButtonOpen.ButtonText = "开启助手";
                 talnoVikButtonOpen.showIcon=Resources.开启助手;
-                SimpleSetting.IsOpen=true;
+                SimpleSetting.IsOpen=false;
 
             }
             else
             {
                 talnoVikButtonOpen.ButtonText = "停止助手";
                 talnoVikButtonOpen.showIcon=Resources.停止助手1;
-                SimpleSetting.IsOpen = false;
+                SimpleSetting.IsOpen = true;
             }
             
         }

@@ -1,8 +1,10 @@
 using System;
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using IELogUI.Properties;
 using Xunit;
 
 // The forms share SimpleSetting and one display: one test at a time.
@@ -37,12 +39,13 @@ namespace IELogUI.Tests
             using (var panel = Open(false))
             {
                 var buttons = panel.Controls.OfType<TalnoVikButton>().OrderBy(b => b.Top).ToList();
-                Assert.Equal(new[] { "停止助手", "检测更新", "加载插件", "功能介绍", "意见反馈", "退出" }, buttons.Select(b => b.ButtonText));
+                Assert.Equal(new[] { "开启助手", "检测更新", "加载插件", "功能介绍", "意见反馈", "退出" }, buttons.Select(b => b.ButtonText));
                 Assert.All(buttons, b => { Assert.NotNull(b.showIcon); Assert.NotNull(b.BackgroundImage); });
             }
             using (var panel = Open(true))
             {
-                Assert.Equal("开启助手", Button(panel, "talnoVikButtonOpen").ButtonText);
+                Assert.Equal("停止助手", Button(panel, "talnoVikButtonOpen").ButtonText);
+                Assert.Equal(Resources.停止助手1.GetPixel(0, 0), ((Bitmap)Button(panel, "talnoVikButtonOpen").showIcon).GetPixel(0, 0));
             }
         }
 
@@ -54,10 +57,10 @@ namespace IELogUI.Tests
                 var onOff = Button(panel, "talnoVikButtonOpen");
                 Raise(onOff, "OnClick", EventArgs.Empty);
                 Assert.True(SimpleSetting.IsOpen);
-                Assert.Equal("开启助手", onOff.ButtonText);
+                Assert.Equal("停止助手", onOff.ButtonText);
                 Raise(onOff, "OnClick", EventArgs.Empty);
                 Assert.False(SimpleSetting.IsOpen);
-                Assert.Equal("停止助手", onOff.ButtonText);
+                Assert.Equal("开启助手", onOff.ButtonText);
             }
         }
 
