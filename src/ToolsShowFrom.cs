@@ -48,71 +48,71 @@ namespace IELogUI
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(ToolsShowFrom));
             this.talnoVikButtonOpen = new IELogUI.TalnoVikButton();
-            this.talnoVikButton2 = new IELogUI.TalnoVikButton();
-            this.talnoVikButton3 = new IELogUI.TalnoVikButton();
-            this.talnoVikButton1 = new IELogUI.TalnoVikButton();
-            this.talnoVikButton4 = new IELogUI.TalnoVikButton();
-            this.talnoVikButton5 = new IELogUI.TalnoVikButton();
+            this.talnoVikButtonUpdate = new IELogUI.TalnoVikButton();
+            this.talnoVikButtonPlugin = new IELogUI.TalnoVikButton();
+            this.talnoVikButtonIntro = new IELogUI.TalnoVikButton();
+            this.talnoVikButtonFeedback = new IELogUI.TalnoVikButton();
+            this.talnoVikButtonExit = new IELogUI.TalnoVikButton();
             this.SuspendLayout();
             // 
-            // talnoVikButton5
+            // talnoVikButtonExit
             // 
-            this.talnoVikButton5.BackColor = Color.Transparent;
-            this.talnoVikButton5.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("talnoVikButton5.BackgroundImage")));
-            this.talnoVikButton5.ButtonText = "退出";
-            this.talnoVikButton5.Location = new System.Drawing.Point(12, 259);
-            this.talnoVikButton5.Name = "talnoVikButton5";
-            this.talnoVikButton5.showIcon = Resources.退出1;
-            this.talnoVikButton5.Size = new System.Drawing.Size(164, 41);
-            this.talnoVikButton5.TabIndex = 11;
-            this.talnoVikButton5.talnoVikButtonClick += new IELogUI.TalnoVikButton.TalnoVikButtonClick(this.talnoVikButton5_talnoVikButtonClick);
+            this.talnoVikButtonExit.BackColor = Color.Transparent;
+            this.talnoVikButtonExit.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("talnoVikButtonExit.BackgroundImage")));
+            this.talnoVikButtonExit.ButtonText = "退出";
+            this.talnoVikButtonExit.Location = new System.Drawing.Point(12, 259);
+            this.talnoVikButtonExit.Name = "talnoVikButtonExit";
+            this.talnoVikButtonExit.showIcon = Resources.退出1;
+            this.talnoVikButtonExit.Size = new System.Drawing.Size(164, 41);
+            this.talnoVikButtonExit.TabIndex = 11;
+            this.talnoVikButtonExit.talnoVikButtonClick += new IELogUI.TalnoVikButton.TalnoVikButtonClick(this.talnoVikButtonExit_talnoVikButtonClick);
             // 
-            // talnoVikButton4
+            // talnoVikButtonFeedback
             // 
-            this.talnoVikButton4.BackColor = Color.Transparent;
-            this.talnoVikButton4.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("talnoVikButton4.BackgroundImage")));
-            this.talnoVikButton4.ButtonText = "意见反馈";
-            this.talnoVikButton4.Location = new System.Drawing.Point(12, 210);
-            this.talnoVikButton4.Name = "talnoVikButton4";
-            this.talnoVikButton4.showIcon = Resources.意见反馈1;
-            this.talnoVikButton4.Size = new System.Drawing.Size(164, 41);
-            this.talnoVikButton4.TabIndex = 10;
+            this.talnoVikButtonFeedback.BackColor = Color.Transparent;
+            this.talnoVikButtonFeedback.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("talnoVikButtonFeedback.BackgroundImage")));
+            this.talnoVikButtonFeedback.ButtonText = "意见反馈";
+            this.talnoVikButtonFeedback.Location = new System.Drawing.Point(12, 210);
+            this.talnoVikButtonFeedback.Name = "talnoVikButtonFeedback";
+            this.talnoVikButtonFeedback.showIcon = Resources.意见反馈1;
+            this.talnoVikButtonFeedback.Size = new System.Drawing.Size(164, 41);
+            this.talnoVikButtonFeedback.TabIndex = 10;
             // 
-            // talnoVikButton1
+            // talnoVikButtonIntro
             // 
-            this.talnoVikButton1.BackColor = Color.Transparent;
-            this.talnoVikButton1.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("talnoVikButton1.BackgroundImage")));
-            this.talnoVikButton1.ButtonText = "功能介绍";
-            this.talnoVikButton1.Location = new System.Drawing.Point(12, 161);
-            this.talnoVikButton1.Name = "talnoVikButton1";
-            this.talnoVikButton1.showIcon = Resources.功能介绍1;
-            this.talnoVikButton1.Size = new System.Drawing.Size(164, 41);
-            this.talnoVikButton1.TabIndex = 9;
+            this.talnoVikButtonIntro.BackColor = Color.Transparent;
+            this.talnoVikButtonIntro.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("talnoVikButtonIntro.BackgroundImage")));
+            this.talnoVikButtonIntro.ButtonText = "功能介绍";
+            this.talnoVikButtonIntro.Location = new System.Drawing.Point(12, 161);
+            this.talnoVikButtonIntro.Name = "talnoVikButtonIntro";
+            this.talnoVikButtonIntro.showIcon = Resources.功能介绍1;
+            this.talnoVikButtonIntro.Size = new System.Drawing.Size(164, 41);
+            this.talnoVikButtonIntro.TabIndex = 9;
             // 
-            // talnoVikButton3
+            // talnoVikButtonPlugin
             // 
-            this.talnoVikButton3.BackColor = Color.Transparent;
-            this.talnoVikButton3.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("talnoVikButton3.BackgroundImage")));
-            this.talnoVikButton3.ButtonText = "加载插件";
-            this.talnoVikButton3.Location = new System.Drawing.Point(12, 112);
-            this.talnoVikButton3.Name = "talnoVikButton3";
-            this.talnoVikButton3.showIcon = Resources.加载插件1;
-            this.talnoVikButton3.Size = new System.Drawing.Size(164, 41);
-            this.talnoVikButton3.TabIndex = 8;
-            this.talnoVikButton3.Load += new System.EventHandler(this.talnoVikButton3_Load);
-            this.talnoVikButton3.talnoVikButtonClick += new IELogUI.TalnoVikButton.TalnoVikButtonClick(this.talnoVikButton3_talnoVikButtonClick);
+            this.talnoVikButtonPlugin.BackColor = Color.Transparent;
+            this.talnoVikButtonPlugin.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("talnoVikButtonPlugin.BackgroundImage")));
+            this.talnoVikButtonPlugin.ButtonText = "加载插件";
+            this.talnoVikButtonPlugin.Location = new System.Drawing.Point(12, 112);
+            this.talnoVikButtonPlugin.Name = "talnoVikButtonPlugin";
+            this.talnoVikButtonPlugin.showIcon = Resources.加载插件1;
+            this.talnoVikButtonPlugin.Size = new System.Drawing.Size(164, 41);
+            this.talnoVikButtonPlugin.TabIndex = 8;
+            this.talnoVikButtonPlugin.Load += new System.EventHandler(this.talnoVikButtonPlugin_Load);
+            this.talnoVikButtonPlugin.talnoVikButtonClick += new IELogUI.TalnoVikButton.TalnoVikButtonClick(this.talnoVikButtonPlugin_talnoVikButtonClick);
             // 
-            // talnoVikButton2
+            // talnoVikButtonUpdate
             // 
-            this.talnoVikButton2.BackColor = Color.Transparent;
-            this.talnoVikButton2.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("talnoVikButton2.BackgroundImage")));
-            this.talnoVikButton2.ButtonText = "检测更新";
-            this.talnoVikButton2.Location = new System.Drawing.Point(12, 63);
-            this.talnoVikButton2.Name = "talnoVikButton2";
-            this.talnoVikButton2.showIcon = Resources.检测更新1;
-            this.talnoVikButton2.Size = new System.Drawing.Size(164, 41);
-            this.talnoVikButton2.TabIndex = 7;
-            this.talnoVikButton2.Load += new System.EventHandler(this.talnoVikButton2_Load);
+            this.talnoVikButtonUpdate.BackColor = Color.Transparent;
+            this.talnoVikButtonUpdate.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("talnoVikButtonUpdate.BackgroundImage")));
+            this.talnoVikButtonUpdate.ButtonText = "检测更新";
+            this.talnoVikButtonUpdate.Location = new System.Drawing.Point(12, 63);
+            this.talnoVikButtonUpdate.Name = "talnoVikButtonUpdate";
+            this.talnoVikButtonUpdate.showIcon = Resources.检测更新1;
+            this.talnoVikButtonUpdate.Size = new System.Drawing.Size(164, 41);
+            this.talnoVikButtonUpdate.TabIndex = 7;
+            this.talnoVikButtonUpdate.Load += new System.EventHandler(this.talnoVikButtonUpdate_Load);
             // 
             // talnoVikButtonOpen
             // 
@@ -134,11 +134,11 @@ namespace IELogUI
             this.BackgroundImage = Resources.底;
             this.BackgroundImageLayout = ImageLayout.None;
             this.ClientSize = new System.Drawing.Size(194, 316);
-            this.Controls.Add(this.talnoVikButton5);
-            this.Controls.Add(this.talnoVikButton4);
-            this.Controls.Add(this.talnoVikButton1);
-            this.Controls.Add(this.talnoVikButton3);
-            this.Controls.Add(this.talnoVikButton2);
+            this.Controls.Add(this.talnoVikButtonExit);
+            this.Controls.Add(this.talnoVikButtonFeedback);
+            this.Controls.Add(this.talnoVikButtonIntro);
+            this.Controls.Add(this.talnoVikButtonPlugin);
+            this.Controls.Add(this.talnoVikButtonUpdate);
             this.Controls.Add(this.talnoVikButtonOpen);
             this.DoubleBuffered = true;
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.None;
@@ -152,11 +152,11 @@ namespace IELogUI
         #endregion
 
         private TalnoVikButton talnoVikButtonOpen;
-        private TalnoVikButton talnoVikButton2;
-        private TalnoVikButton talnoVikButton3;
-        private TalnoVikButton talnoVikButton1;
-        private TalnoVikButton talnoVikButton4;
-        private TalnoVikButton talnoVikButton5;
+        private TalnoVikButton talnoVikButtonUpdate;
+        private TalnoVikButton talnoVikButtonPlugin;
+        private TalnoVikButton talnoVikButtonIntro;
+        private TalnoVikButton talnoVikButtonFeedback;
+        private TalnoVikButton talnoVikButtonExit;
 
         private void talnoVikButtonOpen_talnoVikButtonClick(TalnoVikButton item)
         {
@@ -176,7 +176,7 @@ namespace IELogUI
             
         }
 
-        private void talnoVikButton3_talnoVikButtonClick(TalnoVikButton item)
+        private void talnoVikButtonPlugin_talnoVikButtonClick(TalnoVikButton item)
         {
             // Each click creates a new Config and writes it again, so repeated clicks rewrite the
             // configuration.
@@ -184,7 +184,7 @@ namespace IELogUI
             config.Write();
         }
 
-        private void talnoVikButton5_talnoVikButtonClick(TalnoVikButton item)
+        private void talnoVikButtonExit_talnoVikButtonClick(TalnoVikButton item)
         {
             // Hidden first so the panel vanishes at once. After this the instance is unusable and
             // must be recreated.
@@ -194,7 +194,7 @@ namespace IELogUI
 
         }
 
-        private void talnoVikButton2_Load(object sender, EventArgs e)
+        private void talnoVikButtonUpdate_Load(object sender, EventArgs e)
         {
 
         }
@@ -204,7 +204,7 @@ namespace IELogUI
 
         }
 
-        private void talnoVikButton3_Load(object sender, EventArgs e)
+        private void talnoVikButtonPlugin_Load(object sender, EventArgs e)
         {
 
         }

@@ -70,7 +70,7 @@ namespace IELogUI.Tests
             var file = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "config.ini");
             using (var panel = Open(true))
             {
-                var load = Button(panel, "talnoVikButton3");
+                var load = Button(panel, "talnoVikButtonPlugin");
                 Raise(load, "OnClick", EventArgs.Empty);
                 Assert.Equal("IsOpen=True", File.ReadAllText(file).Trim());
                 SimpleSetting.IsOpen = false;
@@ -83,7 +83,7 @@ namespace IELogUI.Tests
         public void ExitClosesAndDisposesThePanel()
         {
             var panel = Open(false);
-            Raise(Button(panel, "talnoVikButton5"), "OnClick", EventArgs.Empty);
+            Raise(Button(panel, "talnoVikButtonExit"), "OnClick", EventArgs.Empty);
             Assert.False(panel.Visible);
             Assert.True(panel.IsDisposed);
         }
