@@ -39,7 +39,7 @@ namespace IELogUI
         private System.Windows.Forms.Label lb_login;
         private System.Windows.Forms.Label lb_website;
         private System.Windows.Forms.Label lb_update;
-        private System.Windows.Forms.Label lb_return;
+        private System.Windows.Forms.Label lb_feedback;
         /// <summary> 
         /// 必需的设计器变量。
         /// </summary>
@@ -87,7 +87,7 @@ namespace IELogUI
             this.lb_login = new System.Windows.Forms.Label();
             this.lb_website = new System.Windows.Forms.Label();
             this.lb_update = new System.Windows.Forms.Label();
-            this.lb_return = new System.Windows.Forms.Label();
+            this.lb_feedback = new System.Windows.Forms.Label();
             this.flowLayoutPanel1.SuspendLayout();
             this.SuspendLayout();
             // 
@@ -97,7 +97,7 @@ namespace IELogUI
             this.flowLayoutPanel1.Controls.Add(this.lb_login);
             this.flowLayoutPanel1.Controls.Add(this.lb_website);
             this.flowLayoutPanel1.Controls.Add(this.lb_update);
-            this.flowLayoutPanel1.Controls.Add(this.lb_return);
+            this.flowLayoutPanel1.Controls.Add(this.lb_feedback);
             this.flowLayoutPanel1.Dock = System.Windows.Forms.DockStyle.Bottom;
             this.flowLayoutPanel1.FlowDirection = FlowDirection.TopDown;
             this.flowLayoutPanel1.Location = new System.Drawing.Point(0, 33);
@@ -117,10 +117,10 @@ namespace IELogUI
             this.lb_login.TabIndex = 1;
             this.lb_login.Text = "一键登录";
             this.lb_login.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
-            this.lb_login.MouseLeave += label1_MouseLeave;
-            this.lb_login.MouseClick += label1_MouseClick;
-            this.lb_login.MouseDown += label1_MouseDown;
-            this.lb_login.MouseEnter += label1_MouseEnter;
+            this.lb_login.MouseLeave += label_MouseLeave;
+            this.lb_login.MouseClick += label_MouseClick;
+            this.lb_login.MouseDown += label_MouseDown;
+            this.lb_login.MouseEnter += label_MouseEnter;
             // 
             // lb_website
             // 
@@ -134,10 +134,10 @@ namespace IELogUI
             this.lb_website.TabIndex = 2;
             this.lb_website.Text = "已收录网站";
             this.lb_website.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
-            this.lb_website.MouseLeave += label1_MouseLeave;
-            this.lb_website.MouseClick += label1_MouseClick;
-            this.lb_website.MouseDown += label1_MouseDown;
-            this.lb_website.MouseEnter += label1_MouseEnter;
+            this.lb_website.MouseLeave += label_MouseLeave;
+            this.lb_website.MouseClick += label_MouseClick;
+            this.lb_website.MouseDown += label_MouseDown;
+            this.lb_website.MouseEnter += label_MouseEnter;
             // 
             // lb_update
             // 
@@ -151,26 +151,26 @@ namespace IELogUI
             this.lb_update.TabIndex = 3;
             this.lb_update.Text = "检测更新";
             this.lb_update.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
-            this.lb_update.MouseLeave += label1_MouseLeave;
-            this.lb_update.MouseClick += label1_MouseClick;
-            this.lb_update.MouseDown += label1_MouseDown;
-            this.lb_update.MouseEnter += label1_MouseEnter;
+            this.lb_update.MouseLeave += label_MouseLeave;
+            this.lb_update.MouseClick += label_MouseClick;
+            this.lb_update.MouseDown += label_MouseDown;
+            this.lb_update.MouseEnter += label_MouseEnter;
             // 
-            // lb_return
+            // lb_feedback
             // 
-            this.lb_return.BackColor = Color.Transparent;
-            this.lb_return.Font = new System.Drawing.Font("微软雅黑", 9F);
-            this.lb_return.Image = Resources.正常;
-            this.lb_return.Location = new System.Drawing.Point(3, 84);
-            this.lb_return.Name = "lb_return";
-            this.lb_return.Size = new System.Drawing.Size(139, 25);
-            this.lb_return.TabIndex = 4;
-            this.lb_return.Text = "意见反馈";
-            this.lb_return.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
-            this.lb_return.MouseLeave += label1_MouseLeave;
-            this.lb_return.MouseClick += label1_MouseClick;
-            this.lb_return.MouseDown += label1_MouseDown;
-            this.lb_return.MouseEnter += label1_MouseEnter;
+            this.lb_feedback.BackColor = Color.Transparent;
+            this.lb_feedback.Font = new System.Drawing.Font("微软雅黑", 9F);
+            this.lb_feedback.Image = Resources.正常;
+            this.lb_feedback.Location = new System.Drawing.Point(3, 84);
+            this.lb_feedback.Name = "lb_feedback";
+            this.lb_feedback.Size = new System.Drawing.Size(139, 25);
+            this.lb_feedback.TabIndex = 4;
+            this.lb_feedback.Text = "意见反馈";
+            this.lb_feedback.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+            this.lb_feedback.MouseLeave += label_MouseLeave;
+            this.lb_feedback.MouseClick += label_MouseClick;
+            this.lb_feedback.MouseDown += label_MouseDown;
+            this.lb_feedback.MouseEnter += label_MouseEnter;
             // 
             // FrmLogin
             // 
@@ -200,19 +200,19 @@ namespace IELogUI
         /// All four labels share these image handlers. Only Labels subscribe, so the sender cast
         /// always has a target.
         /// </summary>
-        private void label1_MouseEnter(object sender, EventArgs e)
+        private void label_MouseEnter(object sender, EventArgs e)
         {
             var lb = sender as Label;
             lb.Image = Resources.滑过;
         }
 
-        private void label1_MouseLeave(object sender, EventArgs e)
+        private void label_MouseLeave(object sender, EventArgs e)
         {
             var lb = sender as Label;
             lb.Image = Resources.正常;
         }
 
-        private void label1_MouseDown(object sender, MouseEventArgs e)
+        private void label_MouseDown(object sender, MouseEventArgs e)
         {
             if (e.Button == MouseButtons.Left)
             {
@@ -223,7 +223,7 @@ namespace IELogUI
             }
         }
 
-        private void label1_MouseClick(object sender, MouseEventArgs e)
+        private void label_MouseClick(object sender, MouseEventArgs e)
         {
             if (e.Button == MouseButtons.Left)
             {

@@ -124,7 +124,7 @@ namespace IELogUI.Tests
             using (var menu = Open())
             {
                 Mouse(Entry(menu, "lb_login"), 20, 12, "click 1");
-                foreach (var name in new[] { "lb_website", "lb_update", "lb_return" })
+                foreach (var name in new[] { "lb_website", "lb_update", "lb_feedback" })
                 {
                     var before = File.ReadAllLines(log).Length;
                     Mouse(Entry(menu, name), 20, 12, "click 1");
