@@ -285,7 +285,7 @@ namespace IELogUI
 
         private void FrmLogin_MouseDown(Object sender, MouseEventArgs e)
         {
-            if (e.Button == (MouseButtons.Left))
+            if (e.Button == MouseButtons.Left)
             {
                 // Capture is released first so the following message can hand the left-button drag
                 // to Windows. The form has no title bar to drag by.
